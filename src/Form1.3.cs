@@ -395,7 +395,7 @@ namespace LatencyPitcher
       
 
             // Any exception, including a registry value that was never written, is turned into the
-            // text "No key".
+            // text "No Key", the text the constructor tests for.
             try
             {
 
@@ -405,7 +405,7 @@ namespace LatencyPitcher
             }
             catch
             {
-                M_string_return = "No key";
+                M_string_return = "No Key";
 
             }
 

@@ -3,20 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
-using DevExpress.Charts.Model;
-using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.UI;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Drawing;
-using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Rows;
 using System.Net.Sockets;
 using System.Media;
 using System.Security.Cryptography;
-using DevExpress.XtraEditors.DXErrorProvider;
 
 
 namespace LatencyPitcher

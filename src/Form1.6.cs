@@ -6,9 +6,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using PG_SerialKeyMaker_API;
-using PG_SerialKeyMaker_API.Generator;
-using PG_SerialKeyMaker_API.Validator;
 using Microsoft.Win32;
 
 using System.Linq;

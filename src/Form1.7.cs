@@ -243,7 +243,7 @@ private void exitLPingUtilityToolStripMenuItem_Click(object sender, System.Event
             System.Diagnostics.Process.Start("http://www.vendor-support.example/support/index.php?a=add");
         }
 
-        private void lorroTrasHomePageToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void allaViaHomePageToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             System.Diagnostics.Process.Start("http://www.vendor-support.example");
         }

@@ -9,8 +9,6 @@ using System.Text.RegularExpressions;      //Provides access to .Net regular exp
 
 namespace LatencyPitcher
 {
-    //License processing classes
-    using PG_SerialKeyMaker_API;
 
     public partial class Form1 : Form
     {
