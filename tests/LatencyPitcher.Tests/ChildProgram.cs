@@ -1,0 +1,10 @@
+namespace LatencyPitcher.Tests
+{
+    public static class ChildProgram
+    {
+        public static int Main(string[] args)
+        {
+            return 0;
+        }
+    }
+}
