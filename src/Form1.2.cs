@@ -407,7 +407,7 @@ namespace LatencyPitcher
 
         /// <summary>
         /// Reads into buffer[offset..offset+size) in non-blocking mode. WouldBlock, IOPending and
-        /// NoBufferSpaceAvailable end the read early. A reset or abort from the peer also returns
+        /// NoBufferSpaceAvailable end the read early. A close, reset or abort from the peer also returns
         /// quietly. Callers must not assume all size bytes arrived. Any other socket error is
         /// rethrown.
         /// </summary>
@@ -427,7 +427,11 @@ namespace LatencyPitcher
                     throw new Exception("Timeout.");
                 try
                 {
-                    received += socket.Receive(buffer, offset + received, size - received, SocketFlags.None);
+                    int count = socket.Receive(buffer, offset + received, size - received, SocketFlags.None);
+                    // No bytes means the peer has closed the connection: nothing more will come.
+                    if (count == 0)
+                        break;
+                    received += count;
                 }
                 catch (SocketException ex)
                 {
@@ -450,7 +454,7 @@ namespace LatencyPitcher
         /// <summary>
         /// Sends buffer[offset..offset+size) and loops until every byte is accepted, because Send
         /// may take only part of it. Full-buffer errors wait 30 ms and retry until the timeout. A
-        /// reset or abort from the peer ends the send silently. Any other error is rethrown.
+        /// reset, abort or close by the peer ends the send silently. Any other error is rethrown.
         /// </summary>
         public static void PitcherSend(Socket socket, byte[] buffer, int offset, int size, int timeout)
         {
@@ -483,8 +487,9 @@ namespace LatencyPitcher
                     }
                     else
                     {
-                        // any serious error occurr
-                        if (ex.SocketErrorCode == SocketError.ConnectionAborted || ex.SocketErrorCode == SocketError.ConnectionReset)
+                        // any serious error occurr; Mono reports a send to a peer that has
+                        // closed the connection as Shutdown
+                        if (ex.SocketErrorCode == SocketError.ConnectionAborted || ex.SocketErrorCode == SocketError.ConnectionReset || ex.SocketErrorCode == SocketError.Shutdown)
                         {
                             break;
                         }
@@ -503,6 +508,7 @@ namespace LatencyPitcher
             if (this.PitchSocket3.Connected == false)
             {
                 CatchRequesttTermination();
+                return;
             }
 
             //Calculate the tick delta between tickstamp

@@ -203,7 +203,9 @@ namespace LatencyPitcher
 
             // Seconds are converted to milliseconds, so a value of 5 gives an interval of 5000.
             CheckForRcvStats.Interval = Convert.ToInt32(StatsRetrvIntervalBox.Value * 1000);
-            CheckForRcvStats.Enabled = true;
+            // Polling runs only while packets are being sent: before a session there is no
+            // connection to read from.
+            CheckForRcvStats.Enabled = PitcherPacketTimer.Enabled;
             StatsRetrieveDisableLable.Visible = false;
 
             return;
