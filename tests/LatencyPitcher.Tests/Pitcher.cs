@@ -23,6 +23,7 @@ namespace LatencyPitcher.Tests
 
         private readonly Thread thread;
         private Control marshal;
+        private Exception failure;
 
         static Pitcher()
         {
@@ -40,6 +41,7 @@ namespace LatencyPitcher.Tests
             {
                 marshal = new Control();
                 marshal.CreateControl();
+                Application.ThreadException += (sender, e) => failure = e.Exception;
                 ready.Set();
                 typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
             });
@@ -129,19 +131,34 @@ namespace LatencyPitcher.Tests
             Post(() => onClick.Invoke(item, new object[] { EventArgs.Empty }));
         }
 
-        /// <summary>Waits for the next message box, answers it and returns its caption and text.</summary>
+        /// <summary>Waits for the next message box and returns its text.</summary>
+        public string Read(int seconds = 30)
+        {
+            return Text(NextMessageBox(seconds));
+        }
+
+        /// <summary>Waits for the next message box, answers it and returns its text.</summary>
         public string Answer(DialogResult result, int seconds = 30)
+        {
+            Form box = NextMessageBox(seconds);
+            string text = Text(box);
+            Do(() => box.DialogResult = result);
+            WaitFor(() => !OpenForms().Contains(box));
+            // Mono leaves the closed box to its finalizer, which fails once its owner is gone.
+            Do(() => box.Dispose());
+            return text;
+        }
+
+        private Form NextMessageBox(int seconds)
         {
             Form box = null;
             WaitFor(() => (box = OpenForms().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm")) != null, seconds);
-            string text = Call(() =>
-            {
-                string message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
-                box.DialogResult = result;
-                return message;
-            });
-            WaitFor(() => !OpenForms().Contains(box));
-            return text;
+            return box;
+        }
+
+        private string Text(Form box)
+        {
+            return Call(() => (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
         }
 
         /// <summary>Answers message boxes until one whose text holds the given words, and returns all their texts.</summary>
@@ -160,6 +177,10 @@ namespace LatencyPitcher.Tests
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
+                if (failure != null)
+                {
+                    throw new InvalidOperationException("The Pitcher failed: " + failure);
+                }
                 if (watch.Elapsed.TotalSeconds > seconds)
                 {
                     throw new TimeoutException("Timed out waiting for the Pitcher.");
