@@ -33,12 +33,12 @@ namespace LatencyPitcher
 			TRGD1.VOIPSummaryChart.Series[2].Points.Add(new SeriesPoint(3, Convert.ToInt16(MaxLatencyBoxValue.Text)));
 			TRGD1.VOIPSummaryChart.Series[3].Points.Add(new SeriesPoint(4, Convert.ToInt16(AverageLatencyBoxValue.Text)));
 			
-			TRGD1.VideoSummaryChart.Series[0].Points.Add(new SeriesPoint(1, VoiceLatencyUpperLimmitValue.Value));
+			TRGD1.VideoSummaryChart.Series[0].Points.Add(new SeriesPoint(1, VideoLatencyUpperLimmitValue.Value));
 			TRGD1.VideoSummaryChart.Series[1].Points.Add(new SeriesPoint(2, Convert.ToInt16(MinLatencyBoxValue.Text)));
 			TRGD1.VideoSummaryChart.Series[2].Points.Add(new SeriesPoint(3, Convert.ToInt16(MaxLatencyBoxValue.Text)));
 			TRGD1.VideoSummaryChart.Series[3].Points.Add(new SeriesPoint(4, Convert.ToInt16(AverageLatencyBoxValue.Text)));
 			
-			TRGD1.CustomSummaryChart.Series[0].Points.Add(new SeriesPoint(1, VoiceLatencyUpperLimmitValue.Value));
+			TRGD1.CustomSummaryChart.Series[0].Points.Add(new SeriesPoint(1, CustomLatencyUpperLimmitValue.Value));
 			TRGD1.CustomSummaryChart.Series[1].Points.Add(new SeriesPoint(2, Convert.ToInt16(MinLatencyBoxValue.Text)));
 			TRGD1.CustomSummaryChart.Series[2].Points.Add(new SeriesPoint(3, Convert.ToInt16(MaxLatencyBoxValue.Text)));
 			TRGD1.CustomSummaryChart.Series[3].Points.Add(new SeriesPoint(4, Convert.ToInt16(AverageLatencyBoxValue.Text)));
