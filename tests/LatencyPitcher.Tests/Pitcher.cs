@@ -14,8 +14,8 @@ using Xunit;
 namespace LatencyPitcher.Tests
 {
     /// <summary>
-    /// Starts the Pitcher as its Program.Main does, on a UI thread of its own, and lets a test act
-    /// on its forms, in order, and answer its message boxes.
+    /// Starts the Pitcher as its Program.Main does, on a window thread of its own, and lets a test
+    /// act on its forms, in order, and answer its message boxes.
     /// </summary>
     public sealed class Pitcher : IDisposable
     {
@@ -24,6 +24,9 @@ namespace LatencyPitcher.Tests
         private readonly Thread thread;
         private Control marshal;
         private Exception failure;
+        // Mono leaves closed dialogs to their finalizer, which fails once their owner is gone:
+        // they are disposed with the Pitcher.
+        private readonly List<Form> answered = new List<Form>();
 
         static Pitcher()
         {
@@ -31,6 +34,9 @@ namespace LatencyPitcher.Tests
             string home = Path.Combine(Path.GetTempPath(), "pitcher-tests-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
+            // Mono's own context posts to the first window thread of the process only, so each
+            // thread here posts background work's results to itself instead.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
         }
 
         /// <summary>Starts the Pitcher; it stops at its first message box.</summary>
@@ -41,14 +47,47 @@ namespace LatencyPitcher.Tests
             {
                 marshal = new Control();
                 marshal.CreateControl();
+                SynchronizationContext.SetSynchronizationContext(new WindowThreadContext(marshal));
                 Application.ThreadException += (sender, e) => failure = e.Exception;
                 ready.Set();
-                typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
+                try
+                {
+                    typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
             ready.Wait();
+        }
+
+        private sealed class WindowThreadContext : SynchronizationContext
+        {
+            private readonly Control control;
+
+            public WindowThreadContext(Control control)
+            {
+                this.control = control;
+            }
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                control.BeginInvoke(callback, state);
+            }
+
+            public override void Send(SendOrPostCallback callback, object state)
+            {
+                control.Invoke(callback, state);
+            }
+
+            public override SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
         }
 
         /// <summary>Starts the Pitcher with no stored key, past its licence notice, to its main window.</summary>
@@ -142,11 +181,16 @@ namespace LatencyPitcher.Tests
         {
             Form box = NextMessageBox(seconds);
             string text = Text(box);
-            Do(() => box.DialogResult = result);
-            WaitFor(() => !OpenForms().Contains(box));
-            // Mono leaves the closed box to its finalizer, which fails once its owner is gone.
-            Do(() => box.Dispose());
+            Close(box, result);
             return text;
+        }
+
+        /// <summary>Answers a dialog, as its buttons do.</summary>
+        public void Close(Form dialog, DialogResult result)
+        {
+            Do(() => dialog.DialogResult = result);
+            WaitFor(() => !OpenForms().Contains(dialog));
+            answered.Add(dialog);
         }
 
         private Form NextMessageBox(int seconds)
@@ -189,22 +233,33 @@ namespace LatencyPitcher.Tests
             }
         }
 
+        /// <summary>
+        /// Closes every window, stopping a wait for the Catcher first, until the Pitcher's thread
+        /// ends; message boxes shown on the way out are closed too.
+        /// </summary>
         public void Dispose()
         {
-            try
+            for (int attempt = 0; attempt < 10 && thread.IsAlive; attempt++)
             {
-                Do(() =>
+                bool closed = Call(() =>
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    answered.ForEach(box => box.Dispose());
+                    List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                    foreach (Form form in forms)
                     {
+                        if (form is Form1)
+                        {
+                            ((Form1)form).StopListeningFlag = true;
+                        }
                         form.Dispose();
                     }
+                    return forms.Count > 0;
                 });
-                thread.Join(5000);
-            }
-            catch (Exception)
-            {
-                // The Pitcher's thread may already have ended.
+                if (!closed)
+                {
+                    break;
+                }
+                thread.Join(500);
             }
         }
 
