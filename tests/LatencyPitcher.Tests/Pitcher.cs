@@ -25,8 +25,8 @@ namespace LatencyPitcher.Tests
         private Control marshal;
         private Exception failure;
         // Mono leaves closed dialogs to their finalizer, which fails once their owner is gone:
-        // they are disposed with the Pitcher.
-        private readonly List<Form> answered = new List<Form>();
+        // every window seen is disposed with the Pitcher.
+        private readonly HashSet<Form> seen = new HashSet<Form>();
 
         static Pitcher()
         {
@@ -137,7 +137,12 @@ namespace LatencyPitcher.Tests
 
         public List<Form> OpenForms()
         {
-            return Call(() => Application.OpenForms.Cast<Form>().ToList());
+            return Call(() =>
+            {
+                List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                seen.UnionWith(forms);
+                return forms;
+            });
         }
 
         /// <summary>A control or component of a form, by its field name.</summary>
@@ -190,7 +195,6 @@ namespace LatencyPitcher.Tests
         {
             Do(() => dialog.DialogResult = result);
             WaitFor(() => !OpenForms().Contains(dialog));
-            answered.Add(dialog);
         }
 
         private Form NextMessageBox(int seconds)
@@ -243,8 +247,11 @@ namespace LatencyPitcher.Tests
             {
                 bool closed = Call(() =>
                 {
-                    answered.ForEach(box => box.Dispose());
-                    List<Form> forms = Application.OpenForms.Cast<Form>().ToList();
+                    List<Form> forms = OpenForms();
+                    foreach (Form form in seen.Except(forms).ToList())
+                    {
+                        form.Dispose();
+                    }
                     foreach (Form form in forms)
                     {
                         if (form is Form1)

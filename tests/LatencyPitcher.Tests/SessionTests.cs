@@ -190,7 +190,8 @@ namespace LatencyPitcher.Tests
                 pitcher.WaitFor(() => pitcher.Call(() => pitcher.Get<Button>("TC_B1").Enabled));
                 pitcher.Click("TC_B1");
                 Assert.Equal(NoIssues, pitcher.Answer(DialogResult.OK));
-                Assert.True(pitcher.Call(() => pitcher.Main.TRGD1.Visible));
+                Assert.Equal("Catcher has requested Pitcher\nTo terminate session", pitcher.Answer(DialogResult.OK));
+                pitcher.WaitFor(() => pitcher.Call(() => pitcher.Main.TRGD1.Visible));
                 Assert.True(catcher.WaitForExit(10000));
                 Assert.Contains("The Pitcher has ended the session.", catcher.StandardOutput.ReadToEnd());
                 pitcher.WaitFor(() => Session.Status(pitcher) == "Not Connected", 15);
@@ -207,7 +208,7 @@ namespace LatencyPitcher.Tests
                 Session.Connect(pitcher, port, 30);
                 Assert.Equal("Catcher has requested Pitcher\nTo terminate session", pitcher.Answer(DialogResult.OK));
                 Assert.Equal(NoIssues, pitcher.Answer(DialogResult.OK));
-                Assert.True(pitcher.Call(() => pitcher.Main.TRGD1.Visible));
+                pitcher.WaitFor(() => pitcher.Call(() => pitcher.Main.TRGD1.Visible));
                 Assert.NotEqual("", Session.Text(pitcher, "PitcherEndStartValue"));
             }
         }
@@ -281,7 +282,7 @@ namespace LatencyPitcher.Tests
             pitcher.Click("button1");
             Assert.Contains("stop listening for a connection", pitcher.Answer(DialogResult.Yes));
             Assert.Contains("No longer listening for an LPing Catcher connection", pitcher.Answer(DialogResult.OK));
-            Assert.Equal("Not Connected", Session.Status(pitcher));
+            pitcher.WaitFor(() => Session.Status(pitcher) == "Not Connected");
         }
     }
 }
