@@ -248,9 +248,15 @@ namespace LatencyPitcher.Tests
                 bool closed = Call(() =>
                 {
                     List<Form> forms = OpenForms();
-                    foreach (Form form in seen.Except(forms).ToList())
+                    foreach (Form1 main in forms.OfType<Form1>())
                     {
-                        form.Dispose();
+                        ((IDisposable)typeof(Form1).GetField("components", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).Dispose();
+                    }
+                    // Dialogs the Pitcher closed are owned still: they go first, with no owner.
+                    foreach (Form owned in forms.SelectMany(form => form.OwnedForms).Concat(seen.Except(forms)).ToList())
+                    {
+                        owned.Owner = null;
+                        owned.Dispose();
                     }
                     foreach (Form form in forms)
                     {
