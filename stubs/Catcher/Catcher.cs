@@ -58,9 +58,10 @@ namespace Catcher
                         }
                         if (received >= nextReply)
                         {
-                            byte[] reply = Encoding.UTF8.GetBytes(statistics.Reply());
-                            stream.Write(reply, 0, reply.Length);
-                            Console.WriteLine("Sent statistics: " + statistics.Reply());
+                            string reply = statistics.Reply();
+                            byte[] bytes = Encoding.UTF8.GetBytes(reply);
+                            stream.Write(bytes, 0, bytes.Length);
+                            Console.WriteLine("Sent statistics: " + reply);
                             while (nextReply <= received)
                             {
                                 nextReply = nextReply.AddSeconds(statsSeconds);
