@@ -289,6 +289,8 @@ namespace LatencyPitcher
             // This is reached only after Pending() returned true, so a connection is already
             // queued and the accept returns without waiting.
             Socket pitchSocket3 = tcpListener.AcceptSocket();
+            // The port is freed once the Catcher is accepted, so a later session can listen on it.
+            tcpListener.Stop();
 
             StatusWindow.Text = DateTime.Now.ToShortDateString()
                         + ", " + DateTime.Now.ToLongTimeString() + "-Server is running using port " + this.PortNumberBox.Value
@@ -326,9 +328,8 @@ namespace LatencyPitcher
             // OverflowException.
             PitcherPacketTimer.Interval = Convert.ToInt16(PacketSendTimeIntervalSEC.Value);
             PitcherPacketTimer.Enabled = true;
-            // The box is in seconds and the timer in milliseconds, so 5 becomes 5000. Through
-            // Int16, any value above 32 seconds overflows and throws.
-            CheckForRcvStats.Interval = Convert.ToInt16(StatsRetrvIntervalBox.Value * 1000);
+            // The box is in seconds and the timer in milliseconds, so 5 becomes 5000.
+            CheckForRcvStats.Interval = Convert.ToInt32(StatsRetrvIntervalBox.Value * 1000);
             CheckForRcvStats.Enabled = true;
             StatusWindow.Text = DateTime.Now.ToShortDateString()
                         + ", " + DateTime.Now.ToLongTimeString() + "-Starting to send packets at " + PacketSendTimeIntervalSEC.Value

@@ -102,7 +102,7 @@ namespace LatencyPitcher
                     }
 
                     // between 9.99 and and 5%  is suspect
-                    if (Convert.ToInt32(StringToReturnNumAboveVoice) <= (Convert.ToInt32(StringToReturnTotalFrms) * 0.09) && Convert.ToInt32(StringToReturnNumAboveVoice) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.05))
+                    if (Convert.ToInt32(StringToReturnNumAboveVoice) < (Convert.ToInt32(StringToReturnTotalFrms) * 0.10) && Convert.ToInt32(StringToReturnNumAboveVoice) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.05))
                     {
                         NumFramesAboveVoiceLimmitValue.BackColor = Color.Yellow;
                         PerCentFramesAboveVoiceLimmitValue.BackColor = Color.Yellow;
@@ -111,7 +111,7 @@ namespace LatencyPitcher
                     }
 
                     // less than 5% is acceptable
-                    if (Convert.ToInt32(StringToReturnNumAboveVoice) <= (Convert.ToInt32(StringToReturnTotalFrms) * 0.04) && Convert.ToInt32(StringToReturnNumAboveVoice) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.00))
+                    if (Convert.ToInt32(StringToReturnNumAboveVoice) < (Convert.ToInt32(StringToReturnTotalFrms) * 0.05) && Convert.ToInt32(StringToReturnNumAboveVoice) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.00))
                     {
                         NumFramesAboveVoiceLimmitValue.BackColor = Color.Green;
                         NumFramesAboveVoiceLimmitValue.ForeColor = Color.White;
@@ -131,7 +131,7 @@ namespace LatencyPitcher
                     }
 
                     // between 9.99 and and 5%  is suspect
-                    if (Convert.ToInt32(StringToReturnNumAbovVideo) <= (Convert.ToInt32(StringToReturnTotalFrms) * 0.09) && Convert.ToInt32(StringToReturnNumAbovVideo) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.05))
+                    if (Convert.ToInt32(StringToReturnNumAbovVideo) < (Convert.ToInt32(StringToReturnTotalFrms) * 0.10) && Convert.ToInt32(StringToReturnNumAbovVideo) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.05))
                     {
                         NumFramesAboveVideoLimmitValue.BackColor = Color.Yellow;
                         PerCentFramesAboveVideoLimmitValue.BackColor = Color.Yellow;
@@ -140,7 +140,7 @@ namespace LatencyPitcher
                     }
 
                     // less than 5% is acceptable
-                    if (Convert.ToInt32(StringToReturnNumAbovVideo) <= (Convert.ToInt32(StringToReturnTotalFrms) * 0.04) && Convert.ToInt32(StringToReturnNumAbovVideo) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.00))
+                    if (Convert.ToInt32(StringToReturnNumAbovVideo) < (Convert.ToInt32(StringToReturnTotalFrms) * 0.05) && Convert.ToInt32(StringToReturnNumAbovVideo) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.00))
                     {
                         NumFramesAboveVideoLimmitValue.BackColor = Color.Green;
                         NumFramesAboveVideoLimmitValue.ForeColor = Color.White;
@@ -159,7 +159,7 @@ namespace LatencyPitcher
                     }
 
                     // between 9.99 and and 5%  is suspect
-                    if (Convert.ToInt32(StringToReturnNumAbovCustom) <= (Convert.ToInt32(StringToReturnTotalFrms) * 0.09) && Convert.ToInt32(StringToReturnNumAbovCustom) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.05))
+                    if (Convert.ToInt32(StringToReturnNumAbovCustom) < (Convert.ToInt32(StringToReturnTotalFrms) * 0.10) && Convert.ToInt32(StringToReturnNumAbovCustom) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.05))
                     {
                         NumFramesAboveCustomLimmitValue.BackColor = Color.Yellow;
                         PerCentFramesAboveCustomLimmitValue.BackColor = Color.Yellow;
@@ -168,7 +168,7 @@ namespace LatencyPitcher
                     }
 
                     // less than 5% is acceptable
-                    if (Convert.ToInt32(StringToReturnNumAbovCustom) <= (Convert.ToInt32(StringToReturnTotalFrms) * 0.04) && Convert.ToInt32(StringToReturnNumAbovCustom) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.00))
+                    if (Convert.ToInt32(StringToReturnNumAbovCustom) < (Convert.ToInt32(StringToReturnTotalFrms) * 0.05) && Convert.ToInt32(StringToReturnNumAbovCustom) >= (Convert.ToInt32(StringToReturnTotalFrms) * 0.00))
                     {
                         NumFramesAboveCustomLimmitValue.BackColor = Color.Green;
                         NumFramesAboveCustomLimmitValue.ForeColor = Color.White;

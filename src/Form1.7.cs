@@ -197,16 +197,22 @@ private void exitLPingUtilityToolStripMenuItem_Click(object sender, System.Event
         {
             System.Net.NetworkInformation.IPGlobalProperties ticps =
                              System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties();
-            // Only ports in use by active connections are returned. A port held by a listener with
-            // no connection is not listed, so it counts as free.
+            // A port is in use when a listener holds it or an active connection uses it.
+            foreach (System.Net.IPEndPoint tcpListener in ticps.GetActiveTcpListeners())
+            {
+                if (tcpListener.Port == TCPPortToCheck)
+                {
+                    return false;
+                }
+            }
             System.Net.NetworkInformation.TcpConnectionInformation[] tcpConnections =
                                                 ticps.GetActiveTcpConnections();
             foreach (System.Net.NetworkInformation.TcpConnectionInformation tci in tcpConnections)
             {
                 if (tci.LocalEndPoint.Port == TCPPortToCheck)
                 {
-                    // Returns on the first match. With no active connections the loop never runs
-                    // and the port is reported free.
+                    // Returns on the first match. With no listener and no active connection on
+                    // it the port is reported free.
                     return false;
                 }
 

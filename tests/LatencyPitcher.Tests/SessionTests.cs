@@ -147,10 +147,16 @@ namespace LatencyPitcher.Tests
                 StopWaiting(pitcher);
                 Assert.True(pitcher.Call(() => pitcher.Get<Button>("CL_B1").Visible));
 
+                // A minute between statistics is a timer of 60000 ms.
+                pitcher.Do(() => pitcher.Get<NumericUpDown>("StatsRetrvIntervalBox").Value = 60);
                 Process catcher = Session.Connect(pitcher, port);
                 Assert.Equal(Color.Green, Session.Colour(pitcher, "Connect_Status_Box"));
                 Assert.Matches(@"^\d+\.\d+\.\d+\.\d+:\d+$", Session.Text(pitcher, "CatchersIPAddress"));
                 Assert.NotEqual("", Session.Text(pitcher, "PitcherRunStartValue"));
+                System.Windows.Forms.Timer polling = pitcher.Get<System.Windows.Forms.Timer>("CheckForRcvStats");
+                pitcher.WaitFor(() => pitcher.Call(() => polling.Enabled && polling.Interval == 60000));
+                // Once the Catcher is accepted the port is no longer listened on.
+                Assert.Throws<SocketException>(() => new TcpClient(Dns.GetHostName(), port).Close());
                 catcher.Kill();
             }
         }
@@ -233,7 +239,14 @@ namespace LatencyPitcher.Tests
                 Assert.Equal(Color.White, Session.Colour(pitcher, "NumFramesAboveVoiceLimmitValue"));
                 Assert.False(pitcher.Call(() => pitcher.Get<Button>("TC_B1").Enabled));
 
-                // 10% and over is red, 5% to 9% yellow, up to 4% green.
+                // Shares between 9% and 10%, or 4% and 5%, take the colour of the band they fall in.
+                Session.SendStatistics(catcher, 1000, 95, 45, 99);
+                pitcher.WaitFor(() => Session.Text(pitcher, "NumFramesSentToCatcherValue") == "1000");
+                Assert.Equal(new[] { Color.Yellow, Color.Green, Color.Yellow },
+                    new[] { "NumFramesAboveVoiceLimmitValue", "NumFramesAboveVideoLimmitValue", "NumFramesAboveCustomLimmitValue" }
+                    .Select(box => Session.Colour(pitcher, box)));
+
+                // 10% and over is red, 5% to under 10% yellow, under 5% green.
                 Session.SendStatistics(catcher, 100, 10, 5, 4);
                 pitcher.WaitFor(() => Session.Text(pitcher, "NumFramesSentToCatcherValue") == "100");
                 Assert.Equal(new[] { "3", "90", "12", "99", "1", "99", "1", "10", "5", "4" },
