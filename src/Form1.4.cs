@@ -76,6 +76,15 @@ namespace LatencyPitcher
         // of hop data from background thread in backgroundWorker1_DoWork routine
     private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        // a trace route that failed has no hop data to sort; say so and show the report as when
+        // no trace route is run
+        if (e.Error != null)
+        {
+            StatusWindow.Text = DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToLongTimeString() + " Trace Route failed: " + e.Error.Message + "\n" + StatusWindow.Text;
+            displayLPingResultsGraphsToolStripMenuItem.Visible = true;
+            Show_The_TRDG1_Form();
+            return;
+        }
         // code prep of trace route data for smooth display
         int i = 0;
         int max = TraceRouteNumEntriesInListToSort;
@@ -280,9 +289,11 @@ namespace LatencyPitcher
     private void backgroundWorker1_DoWork_1(object sender, DoWorkEventArgs e)
     {
 
-        // this logic removes the identifier so we just have the IP address
-        int indexOfColon = CatchersIPAddress.Text.IndexOf(":");
-        string shortenedAddress = indexOfColon >= 0 ? CatchersIPAddress.Text.Substring(0, indexOfColon) : CatchersIPAddress.Text;
+        // this logic removes the identifier so we just have the IP address; the address:port
+        // text is read on the UI thread and handed in by RunWorkerAsync
+        string catchersAddress = (string)e.Argument;
+        int indexOfColon = catchersAddress.IndexOf(":");
+        string shortenedAddress = indexOfColon >= 0 ? catchersAddress.Substring(0, indexOfColon) : catchersAddress;
 
         // max number of hops is set inside TraceRouteWrapper class
         List<HopRecord> hops = TraceRouteWrapper.Run(shortenedAddress,
@@ -333,6 +344,8 @@ namespace LatencyPitcher
                 TraceRoute_To_Sort_Hop_Count_Third_Value[trace.HopCount] = trace.HopCount;
                 // Failed probes are plotted at -10, below every real time (which is 0 or more), so
                 // they show up as a drop under the axis instead of being left out of the series.
+                // The report's chart belongs to the UI thread, so the points are added there.
+                this.Invoke((MethodInvoker)delegate {
                 if (trace.FirstTimeMilliseconds == -1)
                 {
                     // These are the series 1 of the graph in the chart
@@ -376,6 +389,7 @@ namespace LatencyPitcher
                 // between the real times and the -10 failure points.
                 TRGD1.TraceRouteChart1.Series[3].Points.Add
                 (new DevExpress.XtraCharts.SeriesPoint(trace.HopCount, new double[] { -5 }));
+                });
 
                 // these variables are used to check for the Trace Route tabpage margin area if
                 // tests exceed testvalues the user would like to be notified
@@ -567,7 +581,7 @@ namespace LatencyPitcher
                 // progress.
                 backgroundWorker1.WorkerReportsProgress = true;
                 backgroundWorker1.WorkerReportsProgress = true;
-                backgroundWorker1.RunWorkerAsync();
+                backgroundWorker1.RunWorkerAsync(CatchersIPAddress.Text);
             }
         }
         else{

@@ -20,10 +20,21 @@ namespace LatencyPitcher.Tests
             using (Pitcher pitcher = Pitcher.Started())
             using (TcpClient catcher = Session.ConnectRaw(pitcher, Session.Prepare(pitcher)))
             {
-                StopWithStatistics(pitcher, catcher, 100, 10, 0, 0);
-                Assert.Contains(RedOffer, pitcher.Answer(DialogResult.Yes));
-                Assert.StartsWith("Depending on the number of hops this Trace Route may take up to 2 minutes", pitcher.Answer(DialogResult.OK));
-                pitcher.WaitFor(() => pitcher.Call(() => pitcher.Main.TRGD1.Visible), 130);
+                // The report of an earlier session is still open while the hops are charted;
+                // its controls are only touched from the window thread.
+                pitcher.Do(() => pitcher.Main.TRGD1.Show());
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    StopWithStatistics(pitcher, catcher, 100, 10, 0, 0);
+                    Assert.Contains(RedOffer, pitcher.Answer(DialogResult.Yes));
+                    Assert.StartsWith("Depending on the number of hops this Trace Route may take up to 2 minutes", pitcher.Answer(DialogResult.OK));
+                    pitcher.WaitFor(() => pitcher.Call(() => pitcher.Get<ToolStripMenuItem>("displayLPingResultsGraphsToolStripMenuItem").Visible), 130);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
 
                 string status = Session.Text(pitcher, "StatusWindow");
                 Assert.Contains("Trace Route--100 percent complete", status);
@@ -36,6 +47,23 @@ namespace LatencyPitcher.Tests
                 Assert.StartsWith("1) Hop #", sorted[0]);
                 Assert.Matches(@"^(-?\d+|N/A TR Hop Failure)$", Session.Text(pitcher, "TraceRouteTotalSeries1textBox"));
                 Assert.True(pitcher.Call(() => pitcher.Get<GroupBox>("TraceRoute_GroupBox").Visible));
+            }
+        }
+
+        [Fact]
+        public void TraceRouteThatFailsSaysSoAndShowsTheReportWithNoHops()
+        {
+            using (Pitcher pitcher = Pitcher.Started())
+            using (TcpClient catcher = Session.ConnectRaw(pitcher, Session.Prepare(pitcher)))
+            {
+                pitcher.Do(() => pitcher.Get<TextBox>("CatchersIPAddress").Text = "nohost.invalid");
+                StopWithStatistics(pitcher, catcher, 100, 10, 0, 0);
+                Assert.Contains(RedOffer, pitcher.Answer(DialogResult.Yes));
+                pitcher.Answer(DialogResult.OK);
+                pitcher.WaitFor(() => pitcher.Call(() => pitcher.Main.TRGD1.Visible));
+                Assert.Contains(" Trace Route failed: ", Session.Text(pitcher, "StatusWindow"));
+                Assert.Equal("No Sort Data Processed Yet", Session.Text(pitcher, "SortedTraceRouteDatarichTextBox1"));
+                Assert.Empty(pitcher.Main.TRGD1.TraceRouteChart1.Series[3].Points);
             }
         }
 
@@ -57,7 +85,7 @@ namespace LatencyPitcher.Tests
                     main.TRUserControllValueExeceded = true;
                     main.TRUncontrolledValueExeceded = true;
                 });
-                pitcher.Invoke("backgroundWorker1_RunWorkerCompleted", null, null);
+                pitcher.Invoke("backgroundWorker1_RunWorkerCompleted", null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false));
                 Assert.Contains("your External User Controlled network.  The trace route did show one or more hops this exceded 50ms", pitcher.Answer(DialogResult.OK));
                 Assert.Contains("The trace route did show failures between one of more hops.", pitcher.Answer(DialogResult.OK));
                 Assert.Equal(new[]
