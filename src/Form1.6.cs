@@ -27,7 +27,8 @@ namespace LatencyPitcher
 			// Each summary chart takes four series at arguments 1 to 4: limit, minimum, maximum
 			// and average. Convert.ToInt16 throws a FormatException on non-numeric text and an
 			// OverflowException above 32767, so an empty or unfinished result label stops the
-			// report before it is shown.
+			// report before it is shown. Frame counts are read as Int32, as a long session sends
+			// more than 32767 frames.
 			TRGD1.VOIPSummaryChart.Series[0].Points.Add(new SeriesPoint(1, VoiceLatencyUpperLimmitValue.Value));
 			TRGD1.VOIPSummaryChart.Series[1].Points.Add(new SeriesPoint(2, Convert.ToInt16(MinLatencyBoxValue.Text)));
 			TRGD1.VOIPSummaryChart.Series[2].Points.Add(new SeriesPoint(3, Convert.ToInt16(MaxLatencyBoxValue.Text)));
@@ -45,8 +46,8 @@ namespace LatencyPitcher
 			
 			// The received and dropped counts go into one series as two named points, so each
 			// label shows its share of the total.
-			TRGD1.CatcherStats.Series[0].Points.Add(new SeriesPoint("#RCV", Convert.ToInt16(NumFramesCatcherRcvdValue.Text)));
-			TRGD1.CatcherStats.Series[0].Points.Add(new SeriesPoint("#DRP", Convert.ToInt16(NumFramesCatcherDroppedValue.Text)));
+			TRGD1.CatcherStats.Series[0].Points.Add(new SeriesPoint("#RCV", Convert.ToInt32(NumFramesCatcherRcvdValue.Text)));
+			TRGD1.CatcherStats.Series[0].Points.Add(new SeriesPoint("#DRP", Convert.ToInt32(NumFramesCatcherDroppedValue.Text)));
 			// The labels show the argument with its value, formatted as a percent with no decimal
 			// places, rather than the raw frame count.
 			TRGD1.CatcherStats.Series[0].PointOptions.PointView = DevExpress.XtraCharts.PointView.ArgumentAndValues;
@@ -57,14 +58,14 @@ namespace LatencyPitcher
   			// it in series 1. Argument 1 is voice, 2 is video and 3 is custom. With 1000 frames
   			// sent and 40 above the voice limit, argument 1 gets 960 and 40. If the "above" count
   			// is larger than the number sent, the first value is negative.
-  			TRGD1.RatioOfPacketsSent.Series[0].Points.Add(new SeriesPoint(1, (Convert.ToInt16(NumberFramesSentValue.Text) - Convert.ToInt16(NumFramesAboveVoiceLimmitValue.Text))));
-  			TRGD1.RatioOfPacketsSent.Series[1].Points.Add(new SeriesPoint(1, Convert.ToInt16(NumFramesAboveVoiceLimmitValue.Text)));
+  			TRGD1.RatioOfPacketsSent.Series[0].Points.Add(new SeriesPoint(1, (Convert.ToInt32(NumberFramesSentValue.Text) - Convert.ToInt32(NumFramesAboveVoiceLimmitValue.Text))));
+  			TRGD1.RatioOfPacketsSent.Series[1].Points.Add(new SeriesPoint(1, Convert.ToInt32(NumFramesAboveVoiceLimmitValue.Text)));
   			
-  			TRGD1.RatioOfPacketsSent.Series[0].Points.Add(new SeriesPoint(2, (Convert.ToInt16(NumberFramesSentValue.Text) - Convert.ToInt16(NumFramesAboveVideoLimmitValue.Text))));
-  			TRGD1.RatioOfPacketsSent.Series[1].Points.Add(new SeriesPoint(2, Convert.ToInt16(NumFramesAboveVideoLimmitValue.Text)));
+  			TRGD1.RatioOfPacketsSent.Series[0].Points.Add(new SeriesPoint(2, (Convert.ToInt32(NumberFramesSentValue.Text) - Convert.ToInt32(NumFramesAboveVideoLimmitValue.Text))));
+  			TRGD1.RatioOfPacketsSent.Series[1].Points.Add(new SeriesPoint(2, Convert.ToInt32(NumFramesAboveVideoLimmitValue.Text)));
   			
-  			TRGD1.RatioOfPacketsSent.Series[0].Points.Add(new SeriesPoint(3, (Convert.ToInt16(NumberFramesSentValue.Text) - Convert.ToInt16(NumFramesAboveCustomLimmitValue.Text))));
-  			TRGD1.RatioOfPacketsSent.Series[1].Points.Add(new SeriesPoint(3, Convert.ToInt16(NumFramesAboveCustomLimmitValue.Text)));
+  			TRGD1.RatioOfPacketsSent.Series[0].Points.Add(new SeriesPoint(3, (Convert.ToInt32(NumberFramesSentValue.Text) - Convert.ToInt32(NumFramesAboveCustomLimmitValue.Text))));
+  			TRGD1.RatioOfPacketsSent.Series[1].Points.Add(new SeriesPoint(3, Convert.ToInt32(NumFramesAboveCustomLimmitValue.Text)));
   			
   			// The session description appears both as the report heading and at the start of the
   			// session details text.
@@ -293,7 +294,8 @@ namespace LatencyPitcher
             }
            // The packet ratio chart covers all three categories, so it takes one overall colour.
            // These three checks run in order and each sets the background, so the last match wins:
-           // red over yellow over green. The chart therefore shows the worst rating found.
+           // red over yellow over green. The chart therefore shows the worst rating found. The
+           // titles are added by the first match only; a later match recolours them.
            if (PerCentFramesAboveVoiceLimmitValue.BackColor == Color.Green || PerCentFramesAboveVideoLimmitValue.BackColor == Color.Green || PerCentFramesAboveCustomLimmitValue.BackColor == Color.Green)
             {
             		TRGD1.RatioOfPacketsSent.BackColor = Color.Green;
@@ -338,7 +340,8 @@ namespace LatencyPitcher
 					RatioSentChart_ChartTitle.TextColor = Color.Black;
 					RatioSentC_ChartTitle.TextColor = Color.Black;
 
-					TRGD1.RatioOfPacketsSent.Titles.AddRange(new ChartTitle[] {RatioSentChart_ChartTitle, RatioSentC_ChartTitle});
+					if (!TRGD1.RatioOfPacketsSent.Titles.Contains(RatioSentChart_ChartTitle))
+						TRGD1.RatioOfPacketsSent.Titles.AddRange(new ChartTitle[] {RatioSentChart_ChartTitle, RatioSentC_ChartTitle});
             }
             // Red is tested last, so any single poor category makes the whole ratio chart red.
             if (PerCentFramesAboveVoiceLimmitValue.BackColor == Color.Red || PerCentFramesAboveVideoLimmitValue.BackColor == Color.Red || PerCentFramesAboveCustomLimmitValue.BackColor == Color.Red)
@@ -361,7 +364,8 @@ namespace LatencyPitcher
 					RatioSentChart_ChartTitle.TextColor = Color.White;
 					RatioSentC_ChartTitle.TextColor = Color.White;
 
-					TRGD1.RatioOfPacketsSent.Titles.AddRange(new ChartTitle[] {RatioSentChart_ChartTitle, RatioSentC_ChartTitle});
+					if (!TRGD1.RatioOfPacketsSent.Titles.Contains(RatioSentChart_ChartTitle))
+						TRGD1.RatioOfPacketsSent.Titles.AddRange(new ChartTitle[] {RatioSentChart_ChartTitle, RatioSentC_ChartTitle});
             }
 			
   			// Copies the network type and time sync choices so the report shows them. The report's
@@ -397,8 +401,8 @@ namespace LatencyPitcher
 			// below always append to this run's text only.
 			TRGD1.richTextBox1.Text = "Evaluation of Latenct test run - This report provides an analysis and evaluation of the current latency between " + TestPointLPingPitcher.Text + " and " + TestPointLPingCatcher.Text + ". In a network, latency, a synonym for delay, is an expression of how much time it takes for a packet of data to get from one designated point to another. In this case it is the time it takes in milliseconds for a packet to go from " + TestPointLPingPitcher.Text + " to " + TestPointLPingCatcher.Text + ". The latency was measured for Voice, Video and a Custom categories. The Voice Latency was evaluated to be " + VoiceQualityForSummary + ". The Video Latency was evaluated to be " + VideoQualityForSummary + ". The Custom Latency was evaluated to be " + CustomQualityForSummary + ".\n"+"\nNext Steps - " + VideoQualityForSummaryAction + " " + VoiceQualityForSummaryAction + " " + CustomQualityForSummaryAction;
 			// The visible traceroute group box is taken to mean a traceroute was run. This advice
-			// is added whenever the box is visible, even if every category is rated excellent.
-			if (TraceRoute_GroupBox.Visible) { TRGD1.richTextBox1.Text =  TRGD1.richTextBox1.Text + " Since LPing did find a possible latency issue you should look at the TraceRoute that you ran between " + TestPointLPingPitcher.Text + " and " + TestPointLPingCatcher.Text + " to see if any of the network hops show a longer delay than expected. Otherwise you may want to see if the tested endpoints " + TestPointLPingPitcher.Text + " or " + TestPointLPingCatcher.Text + " have issues such as busy CPU's or perhaps congested network adapters.";}
+			// is added when the box is visible and not every category is rated excellent.
+			if (TraceRoute_GroupBox.Visible && !(PerCentFramesAboveVoiceLimmitValue.BackColor == Color.Green && PerCentFramesAboveVideoLimmitValue.BackColor == Color.Green && PerCentFramesAboveCustomLimmitValue.BackColor == Color.Green)) { TRGD1.richTextBox1.Text =  TRGD1.richTextBox1.Text + " Since LPing did find a possible latency issue you should look at the TraceRoute that you ran between " + TestPointLPingPitcher.Text + " and " + TestPointLPingCatcher.Text + " to see if any of the network hops show a longer delay than expected. Otherwise you may want to see if the tested endpoints " + TestPointLPingPitcher.Text + " or " + TestPointLPingCatcher.Text + " have issues such as busy CPU's or perhaps congested network adapters.";}
 			
 			// Any yellow or red category counts as a possible issue. The advice below goes out
 			// only when no traceroute was run, so it never repeats the branch above.

@@ -114,7 +114,8 @@ namespace LatencyPitcher.Tests
                 });
                 using (TcpClient catcher = Session.ConnectRaw(pitcher, port))
                 {
-                    StopWithStatistics(pitcher, catcher, 100, 10, 5, 4);
+                    // More frames than a 16-bit count holds.
+                    StopWithStatistics(pitcher, catcher, 40000, 4000, 2000, 1600);
                     Assert.Contains(RedOffer, pitcher.Answer(DialogResult.No));
                 }
                 TraceRouteGraphDisplay report = pitcher.Main.TRGD1;
@@ -126,12 +127,13 @@ namespace LatencyPitcher.Tests
                 Assert.Equal(new[] { Color.Red, Color.Yellow, Color.Green }, summaries.Select(chart => chart.BackColor));
                 Assert.Equal(new[] { "Latency Quality Is Poor", "Latency Quality Is Good", "Latency Quality Is Excellent" },
                     summaries.Select(chart => chart.Titles[1].Text));
-                Assert.Equal(new[] { "#RCV 99", "#DRP 1" }, report.CatcherStats.Series[0].Points.Select(point => point.Argument + " " + point.Values[0]));
+                Assert.Equal(new[] { "#RCV 39999", "#DRP 1" }, report.CatcherStats.Series[0].Points.Select(point => point.Argument + " " + point.Values[0]));
                 string information = pitcher.Call(() => report.SessionInfoRTB.Text);
                 int sent = int.Parse(information.Substring(information.IndexOf("Number of packets sent is ") + "Number of packets sent is ".Length));
-                Assert.Equal(new double[] { sent - 10, sent - 5, sent - 4 }, report.RatioOfPacketsSent.Series[0].Points.Select(point => point.Values[0]));
-                Assert.Equal(new double[] { 10, 5, 4 }, report.RatioOfPacketsSent.Series[1].Points.Select(point => point.Values[0]));
+                Assert.Equal(new double[] { sent - 4000, sent - 2000, sent - 1600 }, report.RatioOfPacketsSent.Series[0].Points.Select(point => point.Values[0]));
+                Assert.Equal(new double[] { 4000, 2000, 1600 }, report.RatioOfPacketsSent.Series[1].Points.Select(point => point.Values[0]));
                 Assert.Equal(Color.Red, report.RatioOfPacketsSent.BackColor);
+                Assert.Equal(new[] { "Chart Showing Good Packets And", "Packets Above Latency Limits" }, report.RatioOfPacketsSent.Titles.Select(title => title.Text));
 
                 Assert.Equal("Loopback session", pitcher.Call(() => report.TRDGSessionInfo.Text));
                 Assert.StartsWith("The session is Loopback session\nThe LPing latency test is being run from pitcher-host to catcher-host", information);
