@@ -49,7 +49,7 @@ private void exitLPingUtilityToolStripMenuItem_Click(object sender, System.Event
         // The newest status line goes on top. Refresh repaints it at once, because the process
         // ends on the next line.
         StatusWindow.Text = System.DateTime.Now.ToShortDateString() + ", " + System.DateTime.Now.ToLongTimeString() +
-                                "Exiting LPing due to user request for termination." + StatusWindow.Text;
+                                "Exiting LPing due to user request for termination.\n" + StatusWindow.Text;
         StatusWindow.Refresh();
         // Environment.Exit ends the process here, without returning to the message loop.
         System.Environment.Exit(0);
