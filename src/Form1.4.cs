@@ -80,7 +80,7 @@ namespace LatencyPitcher
         // no trace route is run
         if (e.Error != null)
         {
-            StatusWindow.Text = DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToLongTimeString() + " Trace Route failed: " + e.Error.Message + "\n" + StatusWindow.Text;
+            UpdateStatusWindow(DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToLongTimeString() + " Trace Route failed: " + e.Error.Message + "\n");
             displayLPingResultsGraphsToolStripMenuItem.Visible = true;
             Show_The_TRDG1_Form();
             return;
