@@ -240,7 +240,7 @@ private void exitLPingUtilityToolStripMenuItem_Click(object sender, System.Event
         {
             // This opens through the shell's file association for .CHM. The file is looked up in
             // the folder the executable starts from.
-            System.Diagnostics.Process.Start(Application.StartupPath.ToString() + "\\LPing_CHM_Help_File.CHM");
+            System.Diagnostics.Process.Start(Application.StartupPath + "\\LPing_CHM_Help_File.CHM");
 
         }
 

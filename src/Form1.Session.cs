@@ -86,7 +86,7 @@ namespace LatencyPitcher
             {
                 if (ipHostInfo.AddressList[p1].AddressFamily.ToString() == "InterNetwork")
                 {
-                    ipAd = System.Net.IPAddress.Parse(Convert.ToString(ipHostInfo.AddressList[p1]));
+                    ipAd = ipHostInfo.AddressList[p1];
                     portNumber = Convert.ToUInt16(PortNumberBox.Value);
                     p1 = ipHostInfoLen;
                 }
@@ -204,7 +204,6 @@ namespace LatencyPitcher
             }
 
             StopListeningFlag = false;
-            Socket sListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             System.Net.Sockets.TcpListener tcpListener = null;
 
             try
@@ -318,8 +317,6 @@ namespace LatencyPitcher
             PitcherForcedExitButton.Visible = false;
             PitcherForcedExitButton.Enabled = false;
             ConnectionWaitTimer.Enabled = false;
-
-            string strActionPerformedResult = String.Empty;
 
             // The accepted socket is stored in a field because the timer handlers send on it after
             // this method returns.
@@ -513,7 +510,7 @@ namespace LatencyPitcher
             }
 
             //Calculate the tick delta between tickstamp
-            Int64 iPresentTimerStampTics = System.Convert.ToInt64(System.DateTime.Now.Ticks);
+            Int64 iPresentTimerStampTics = System.DateTime.Now.Ticks;
             
             // The first tick of a session has no earlier stamp to compare with. It only seeds
             // PreviousTimerStampTics, and CurrentDeltaTimerMs keeps whatever value it already
@@ -556,7 +553,7 @@ namespace LatencyPitcher
             // limits and the timer lag from these fields, so renaming or reordering a field
             // changes what the other end parses.
             PitchMessageToBeSent = "Packet#" + PitcherSendFrameCounter.ToString() + ",Pitcher interval:" + PitcherPacketTimer.Interval.ToString()
-                        + "Ms,Stats Retrieve Timer:" + StatsRetrvIntervalBox.Value.ToString() + ",Catcher To End Session Flag:" + TellCatcherToTerminate.ToString()
+                        + "Ms,Stats Retrieve Timer:" + StatsRetrvIntervalBox.Value.ToString() + ",Catcher To End Session Flag:" + TellCatcherToTerminate
                         + ",Voice Latency Limit:" + VoiceLatencyUpperLimmitValue.Value.ToString() + ",Video Latency Limit:" + VideoLatencyUpperLimmitValue.Value.ToString()
                         + ",Custom Latency Limit:" + CustomLatencyUpperLimmitValue.Value.ToString()
                         + ",TramsmitTimerLag:" + Convert.ToString(CurrentDeltaTimerMs)
@@ -565,7 +562,7 @@ namespace LatencyPitcher
 
             // Every packet is padded to 300 characters with '*' so the Catcher receives fixed-size
             // frames. A message already 300 characters or longer is sent unchanged and unpadded.
-            string strPitcherMessageBufferFilledWithStart = Form1.PitcherPadRight(PitchMessageToBeSent.ToString(), "*", 300);
+            string strPitcherMessageBufferFilledWithStart = Form1.PitcherPadRight(PitchMessageToBeSent, "*", 300);
 
             // The size passed is the string's character count. It equals the UTF-8 byte count only
             // while the message stays ASCII, as the fields built above are. The 10000 ms timeout

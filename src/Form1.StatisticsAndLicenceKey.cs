@@ -44,43 +44,41 @@ namespace LatencyPitcher
             // at index 0 does not count as a match here.
             if (ChkForRcvout.IndexOf("MinLatency:", 0, ChkForRcvStats_data.Length) > 0)
             {
-                string msg_text = ChkForRcvout.ToString();
-
                 // Each field is read as the text between its tag and the next comma. A missing
                 // field or a field with no trailing comma makes GetValueFromString throw.
-                string StringToReturnMin = GetValueFromString(msg_text.ToString(), "MinLatency:", ",");
-                string StringToReturnMax = GetValueFromString(msg_text.ToString(), "MaxLatency:", ",");
-                string StringToReturnAvg = GetValueFromString(msg_text.ToString(), "AverageLatency:", ",");
-                string StringToReturnTotalFrms = GetValueFromString(msg_text.ToString(), "TotalNumberOfFramesAttemptedToSend:", ",");
-                string StringToReturnActFrms = GetValueFromString(msg_text.ToString(), "ActualNumberFramesSent:", ",");
-                string StringToReturnMsdFrms = GetValueFromString(msg_text.ToString(), "NumberOfMissedFrames:", ",");
-                string StringToReturnPerRcvToras = GetValueFromString(msg_text.ToString(), "PercentNumberOfRCVFrames:", ",");
-                string StringToReturnPerMssToras = GetValueFromString(msg_text.ToString(), "PercentNumberOfMissedFrames:", ",");
+                string StringToReturnMin = GetValueFromString(ChkForRcvout, "MinLatency:", ",");
+                string StringToReturnMax = GetValueFromString(ChkForRcvout, "MaxLatency:", ",");
+                string StringToReturnAvg = GetValueFromString(ChkForRcvout, "AverageLatency:", ",");
+                string StringToReturnTotalFrms = GetValueFromString(ChkForRcvout, "TotalNumberOfFramesAttemptedToSend:", ",");
+                string StringToReturnActFrms = GetValueFromString(ChkForRcvout, "ActualNumberFramesSent:", ",");
+                string StringToReturnMsdFrms = GetValueFromString(ChkForRcvout, "NumberOfMissedFrames:", ",");
+                string StringToReturnPerRcvToras = GetValueFromString(ChkForRcvout, "PercentNumberOfRCVFrames:", ",");
+                string StringToReturnPerMssToras = GetValueFromString(ChkForRcvout, "PercentNumberOfMissedFrames:", ",");
 
-                string StringToReturnNumAboveVoice = GetValueFromString(msg_text.ToString(), "NumFramesAboveVoiceLatency:", ",");
-                string StringToReturnNumAbovVideo = GetValueFromString(msg_text.ToString(), "NumFramesAboveVideoLatency:", ",");
-                string StringToReturnNumAbovCustom = GetValueFromString(msg_text.ToString(), "NumFramesAboveCustomLatency:", ",");
+                string StringToReturnNumAboveVoice = GetValueFromString(ChkForRcvout, "NumFramesAboveVoiceLatency:", ",");
+                string StringToReturnNumAbovVideo = GetValueFromString(ChkForRcvout, "NumFramesAboveVideoLatency:", ",");
+                string StringToReturnNumAbovCustom = GetValueFromString(ChkForRcvout, "NumFramesAboveCustomLatency:", ",");
 
-                string StringToReturnPerAboveVoice = GetValueFromString(msg_text.ToString(), "PercentFramesAboveVoiceLatency:", ",");
-                string StringToReturnPerAboveVideo = GetValueFromString(msg_text.ToString(), "PercentFramesAboveVideoLatency:", ",");
-                string StringToReturnPerAboveCustom = GetValueFromString(msg_text.ToString(), "PercentFramesAboveCustomLatency:", ",");
+                string StringToReturnPerAboveVoice = GetValueFromString(ChkForRcvout, "PercentFramesAboveVoiceLatency:", ",");
+                string StringToReturnPerAboveVideo = GetValueFromString(ChkForRcvout, "PercentFramesAboveVideoLatency:", ",");
+                string StringToReturnPerAboveCustom = GetValueFromString(ChkForRcvout, "PercentFramesAboveCustomLatency:", ",");
 
                 // The raw strings are shown as received, with no numeric check, so the boxes hold
                 // whatever text the catcher sent.
-                MinLatencyBoxValue.Text = StringToReturnMin.ToString();
-                MaxLatencyBoxValue.Text = StringToReturnMax.ToString();
-                AverageLatencyBoxValue.Text = StringToReturnAvg.ToString();
-                NumFramesSentToCatcherValue.Text = StringToReturnTotalFrms.ToString();
-                NumFramesCatcherRcvdValue.Text = StringToReturnActFrms.ToString();
-                NumFramesCatcherDroppedValue.Text = StringToReturnMsdFrms.ToString();
-                PerCentFramesCatcherRcvdValue.Text = StringToReturnPerRcvToras.ToString();
-                PerCentFramesCatcherDroppedValue.Text = StringToReturnPerMssToras.ToString();
-                NumFramesAboveVoiceLimmitValue.Text = StringToReturnNumAboveVoice.ToString();
-                PerCentFramesAboveVoiceLimmitValue.Text = StringToReturnPerAboveVoice.ToString();
-                NumFramesAboveVideoLimmitValue.Text = StringToReturnNumAbovVideo.ToString();
-                PerCentFramesAboveVideoLimmitValue.Text = StringToReturnPerAboveVideo.ToString();
-                NumFramesAboveCustomLimmitValue.Text = StringToReturnNumAbovCustom.ToString();
-                PerCentFramesAboveCustomLimmitValue.Text = StringToReturnPerAboveCustom.ToString();
+                MinLatencyBoxValue.Text = StringToReturnMin;
+                MaxLatencyBoxValue.Text = StringToReturnMax;
+                AverageLatencyBoxValue.Text = StringToReturnAvg;
+                NumFramesSentToCatcherValue.Text = StringToReturnTotalFrms;
+                NumFramesCatcherRcvdValue.Text = StringToReturnActFrms;
+                NumFramesCatcherDroppedValue.Text = StringToReturnMsdFrms;
+                PerCentFramesCatcherRcvdValue.Text = StringToReturnPerRcvToras;
+                PerCentFramesCatcherDroppedValue.Text = StringToReturnPerMssToras;
+                NumFramesAboveVoiceLimmitValue.Text = StringToReturnNumAboveVoice;
+                PerCentFramesAboveVoiceLimmitValue.Text = StringToReturnPerAboveVoice;
+                NumFramesAboveVideoLimmitValue.Text = StringToReturnNumAbovVideo;
+                PerCentFramesAboveVideoLimmitValue.Text = StringToReturnPerAboveVideo;
+                NumFramesAboveCustomLimmitValue.Text = StringToReturnNumAbovCustom;
+                PerCentFramesAboveCustomLimmitValue.Text = StringToReturnPerAboveCustom;
 
 
                 

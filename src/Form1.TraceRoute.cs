@@ -277,7 +277,7 @@ namespace LatencyPitcher
       }
 
       // allow text to be appended to original contents
-      StatusWindow.Text = stringArray[0].ToString() + StatusWindow.Text;
+      StatusWindow.Text = stringArray[0] + StatusWindow.Text;
       // Refresh repaints the control right away instead of waiting for the message loop.
       StatusWindow.Refresh();
     }
