@@ -108,9 +108,6 @@ namespace LatencyPitcher
 		
   					DiagramVOIPSummaryChart.AxisX.Title.TextColor = Color.White;
             		DiagramVOIPSummaryChart.AxisY.Title.TextColor = Color.White;
-
-  					DiagramVOIPSummaryChart.AxisX.Title.TextColor = Color.White;
-            		DiagramVOIPSummaryChart.AxisY.Title.TextColor = Color.White;
             		DiagramVOIPSummaryChart.AxisY.Label.TextColor = Color.White;	
 			
 					VOIPSummaryChart_ChartTitle.Text = "VOIP Comparative Latency Values (Ms)";
@@ -129,9 +126,6 @@ namespace LatencyPitcher
 		
   					DiagramVideoSummaryChart.AxisX.Title.TextColor = Color.White;
             		DiagramVideoSummaryChart.AxisY.Title.TextColor = Color.White;
-
-  					DiagramVideoSummaryChart.AxisX.Title.TextColor = Color.White;
-            		DiagramVideoSummaryChart.AxisY.Title.TextColor = Color.White;
             		DiagramVideoSummaryChart.AxisY.Label.TextColor = Color.White;	
 			
 					VideoSummaryChart_ChartTitle.Text = "Video Comparative Latency Values (Ms)";
@@ -148,9 +142,6 @@ namespace LatencyPitcher
             if (PerCentFramesAboveCustomLimmitValue.BackColor == Color.Red)
             {
 		
-  					DiagramCustomSummaryChart.AxisX.Title.TextColor = Color.White;
-            		DiagramCustomSummaryChart.AxisY.Title.TextColor = Color.White;
-
   					DiagramCustomSummaryChart.AxisX.Title.TextColor = Color.White;
             		DiagramCustomSummaryChart.AxisY.Title.TextColor = Color.White;
             		DiagramCustomSummaryChart.AxisY.Label.TextColor = Color.White;	
@@ -173,9 +164,6 @@ namespace LatencyPitcher
 		
   					DiagramVOIPSummaryChart.AxisX.Title.TextColor = Color.White;
             		DiagramVOIPSummaryChart.AxisY.Title.TextColor = Color.White;
-
-  					DiagramVOIPSummaryChart.AxisX.Title.TextColor = Color.White;
-            		DiagramVOIPSummaryChart.AxisY.Title.TextColor = Color.White;
             		DiagramVOIPSummaryChart.AxisY.Label.TextColor = Color.White;	
 			
 					VOIPSummaryChart_ChartTitle.Text = "VOIP Comparative Latency Values (Ms)";
@@ -192,9 +180,6 @@ namespace LatencyPitcher
             if (PerCentFramesAboveVideoLimmitValue.BackColor == Color.Green)
             {
 		
-  					DiagramVideoSummaryChart.AxisX.Title.TextColor = Color.White;
-            		DiagramVideoSummaryChart.AxisY.Title.TextColor = Color.White;
-
   					DiagramVideoSummaryChart.AxisX.Title.TextColor = Color.White;
             		DiagramVideoSummaryChart.AxisY.Title.TextColor = Color.White;
             		DiagramVideoSummaryChart.AxisY.Label.TextColor = Color.White;	
@@ -215,9 +200,6 @@ namespace LatencyPitcher
 		
   					DiagramCustomSummaryChart.AxisX.Title.TextColor = Color.White;
             		DiagramCustomSummaryChart.AxisY.Title.TextColor = Color.White;
-
-  					DiagramCustomSummaryChart.AxisX.Title.TextColor = Color.White;
-            		DiagramCustomSummaryChart.AxisY.Title.TextColor = Color.White;
             		DiagramCustomSummaryChart.AxisY.Label.TextColor = Color.White;	
 			
 					CustomSummaryChart_ChartTitle.Text = "Custom Comparative Latency Values (Ms)";
@@ -236,9 +218,6 @@ namespace LatencyPitcher
             {
 					DiagramVOIPSummaryChart.AxisX.Title.TextColor = Color.Black;
             		DiagramVOIPSummaryChart.AxisY.Title.TextColor = Color.Black;
-
-  					DiagramVOIPSummaryChart.AxisX.Title.TextColor = Color.Black;
-            		DiagramVOIPSummaryChart.AxisY.Title.TextColor = Color.Black;
             		DiagramVOIPSummaryChart.AxisY.Label.TextColor = Color.Black;	
 			
 					VOIPSummaryChart_ChartTitle.Text = "VOIP Comparative Latency Values (Ms)";
@@ -256,9 +235,6 @@ namespace LatencyPitcher
             {
 					DiagramVideoSummaryChart.AxisX.Title.TextColor = Color.Black;
             		DiagramVideoSummaryChart.AxisY.Title.TextColor = Color.Black;
-
-  					DiagramVideoSummaryChart.AxisX.Title.TextColor = Color.Black;
-            		DiagramVideoSummaryChart.AxisY.Title.TextColor = Color.Black;
             		DiagramVideoSummaryChart.AxisY.Label.TextColor = Color.Black;			
 			
 					VideoSummaryChart_ChartTitle.Text = "Video Comparative Latency Values (Ms)";
@@ -275,9 +251,6 @@ namespace LatencyPitcher
             if (PerCentFramesAboveCustomLimmitValue.BackColor == Color.Yellow)
             {
 					DiagramCustomSummaryChart.AxisX.Title.TextColor = Color.Black;
-            		DiagramCustomSummaryChart.AxisY.Title.TextColor = Color.Black;
-
-  					DiagramCustomSummaryChart.AxisX.Title.TextColor = Color.Black;
             		DiagramCustomSummaryChart.AxisY.Title.TextColor = Color.Black;
             		DiagramCustomSummaryChart.AxisY.Label.TextColor = Color.Black;
 			
@@ -303,9 +276,6 @@ namespace LatencyPitcher
 		
   					DiagramRatioSentChart.AxisX.Title.TextColor = Color.White;
             		DiagramRatioSentChart.AxisY.Title.TextColor = Color.White;
-
-  					DiagramRatioSentChart.AxisX.Title.TextColor = Color.White;
-            		DiagramRatioSentChart.AxisY.Title.TextColor = Color.White;
             		DiagramRatioSentChart.AxisY.Label.TextColor = Color.White;	
 			
 					RatioSentChart_ChartTitle.Text = "Chart Showing Good Packets And";
@@ -325,9 +295,6 @@ namespace LatencyPitcher
             		TRGD1.RatioOfPacketsSent.BackColor = Color.Yellow;
             	
  					DiagramRatioSentChart.AxisX.Title.TextColor = Color.Black;
-            		DiagramRatioSentChart.AxisY.Title.TextColor = Color.Black;
-
-  					DiagramRatioSentChart.AxisX.Title.TextColor = Color.Black;
             		DiagramRatioSentChart.AxisY.Title.TextColor = Color.Black;
             		DiagramRatioSentChart.AxisY.Label.TextColor = Color.Black;		
 			
@@ -350,9 +317,6 @@ namespace LatencyPitcher
             		
  					DiagramRatioSentChart.AxisX.Title.TextColor = Color.White;
              		DiagramRatioSentChart.AxisY.Title.TextColor = Color.White;
-
-  					DiagramRatioSentChart.AxisX.Title.TextColor = Color.White;
-            		DiagramRatioSentChart.AxisY.Title.TextColor = Color.White;
             		DiagramRatioSentChart.AxisY.Label.TextColor = Color.White;		
 			
 					RatioSentChart_ChartTitle.Text = "Chart Showing Good Packets And";

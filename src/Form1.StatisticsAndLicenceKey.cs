@@ -274,9 +274,6 @@ namespace LatencyPitcher
 
                     CheckIfConnectionTerminated.Enabled = false;
                     StatusWindow.Text = DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToLongTimeString() + "-Catcher gracefull connection termination is complete.\n" + StatusWindow.Text;
-
-                    PitcherPacketTimer.Enabled = false;
-
                 }
  
 
@@ -328,7 +325,6 @@ namespace LatencyPitcher
 
             CL_B1.Visible = false;
             TC_B1.Visible = false;
-            CheckForRcvStats.Enabled = false;
 
             StatusWindow.Text = DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToLongTimeString() + "-Checking if connection to Catcher has been gracfully terminated.\n" + StatusWindow.Text;
                

@@ -324,8 +324,6 @@ namespace LatencyPitcher
                   : String.Format("{0} ms", trace.ThirdTimeMilliseconds).PadLeft(padLength);
                 tracerouteLines.Add(String.Format("{0}  {1}", currentLine, trace.HostAddress));
 
-                tracerouteLines.Add(String.Format("{0}  {1}", currentLine, trace.HostAddress));
-
                 testStringToShow = DateTime.Now.ToShortDateString() + "-" + DateTime.Now.ToLongTimeString()
                     + " Trace Route Hop " + trace.HopCount + "--" + trace.HostAddress + ", " + currentLine + "\n" + testStringToShow;
 
@@ -579,7 +577,6 @@ namespace LatencyPitcher
             {
                 // This must be set before RunWorkerAsync so that IndicateProgress can report
                 // progress.
-                backgroundWorker1.WorkerReportsProgress = true;
                 backgroundWorker1.WorkerReportsProgress = true;
                 backgroundWorker1.RunWorkerAsync(CatchersIPAddress.Text);
             }
