@@ -75,7 +75,7 @@ namespace LatencyPitcher
             this.PitcherRunStartLable = new System.Windows.Forms.TextBox();
             this.PitcherRunStartValue = new System.Windows.Forms.TextBox();
             this.PitcherRunEndLable = new System.Windows.Forms.TextBox();
-            this.PitcherEndStartValue = new System.Windows.Forms.TextBox();
+            this.PitcherRunEndValue = new System.Windows.Forms.TextBox();
             this.PitcherForcedExitButton = new System.Windows.Forms.Button();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.LicenseKeyButton = new System.Windows.Forms.Button();
@@ -797,14 +797,14 @@ namespace LatencyPitcher
             this.PitcherRunEndLable.Text = "Latency Test End Date/Time";
             this.PitcherRunEndLable.Visible = false;
             // 
-            // PitcherEndStartValue
+            // PitcherRunEndValue
             // 
-            this.PitcherEndStartValue.Cursor = System.Windows.Forms.Cursors.No;
-            this.PitcherEndStartValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.PitcherEndStartValue.Location = new System.Drawing.Point(273, 40);
-            this.PitcherEndStartValue.Name = "PitcherEndStartValue";
-            this.PitcherEndStartValue.Size = new System.Drawing.Size(127, 18);
-            this.PitcherEndStartValue.TabIndex = 53;
+            this.PitcherRunEndValue.Cursor = System.Windows.Forms.Cursors.No;
+            this.PitcherRunEndValue.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.PitcherRunEndValue.Location = new System.Drawing.Point(273, 40);
+            this.PitcherRunEndValue.Name = "PitcherRunEndValue";
+            this.PitcherRunEndValue.Size = new System.Drawing.Size(127, 18);
+            this.PitcherRunEndValue.TabIndex = 53;
             // 
             // PitcherForcedExitButton
             // 
@@ -1354,7 +1354,7 @@ namespace LatencyPitcher
             this.groupBox6.Controls.Add(this.MinLatencyBoxValue);
             this.groupBox6.Controls.Add(this.MaxLatencyBoxValue);
             this.groupBox6.Controls.Add(this.AverageLatencyBoxValue);
-            this.groupBox6.Controls.Add(this.PitcherEndStartValue);
+            this.groupBox6.Controls.Add(this.PitcherRunEndValue);
             this.groupBox6.Controls.Add(this.PitcherRunStartValue);
             this.groupBox6.Controls.Add(this.PerCentFramesAboveCustomLimmitValue);
             this.groupBox6.Controls.Add(this.NumFramesAboveCustomLimmitValue);

@@ -70,7 +70,7 @@ namespace LatencyPitcher
   			// The session description appears both as the report heading and at the start of the
   			// session details text.
   			TRGD1.TRDGSessionInfo.Text = SessionDescription.Text;
-  			TRGD1.SessionInfoRTB.Text = "The session is " + SessionDescription.Text + "\nThe LPing latency test is being run from " + TestPointLPingPitcher.Text + " to " + TestPointLPingCatcher.Text + "\n" + TestPointLPingCatcher.Text + ", which is the Catcher, has an IP address:Port of " + CatchersIPAddress.Text + "\nLatency test start date/time is " + PitcherRunStartValue.Text + "\nLatency test end date/time is " + PitcherEndStartValue.Text + "\nNumber of packets sent is " + NumberFramesSentValue.Text;
+  			TRGD1.SessionInfoRTB.Text = "The session is " + SessionDescription.Text + "\nThe LPing latency test is being run from " + TestPointLPingPitcher.Text + " to " + TestPointLPingCatcher.Text + "\n" + TestPointLPingCatcher.Text + ", which is the Catcher, has an IP address:Port of " + CatchersIPAddress.Text + "\nLatency test start date/time is " + PitcherRunStartValue.Text + "\nLatency test end date/time is " + PitcherRunEndValue.Text + "\nNumber of packets sent is " + NumberFramesSentValue.Text;
   			
  			// Each summary chart takes the colour of its percent-above-limit label: green, yellow
  			// or red. Every colour branch below tests that same label colour, so the chart

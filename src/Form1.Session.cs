@@ -383,7 +383,7 @@ namespace LatencyPitcher
 
             CheckIfConnectionTerminated.Enabled = true;
 
-            PitcherEndStartValue.Text = DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToLongTimeString();
+            PitcherRunEndValue.Text = DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToLongTimeString();
             StatusWindow.Text = DateTime.Now.ToShortDateString()
                         + ", " + DateTime.Now.ToLongTimeString() + "-Pitcher per user request, has terminated "
                                         + this.PortNumberBox.Value
@@ -562,13 +562,13 @@ namespace LatencyPitcher
 
             // Every packet is padded to 300 characters with '*' so the Catcher receives fixed-size
             // frames. A message already 300 characters or longer is sent unchanged and unpadded.
-            string strPitcherMessageBufferFilledWithStart = Form1.PitcherPadRight(PitchMessageToBeSent, "*", 300);
+            string strPitcherMessageBufferFilledWithStars = Form1.PitcherPadRight(PitchMessageToBeSent, "*", 300);
 
             // The size passed is the string's character count. It equals the UTF-8 byte count only
             // while the message stays ASCII, as the fields built above are. The 10000 ms timeout
             // bounds how long one send may retry.
-            PitcherSend(PitchSocket3, System.Text.Encoding.UTF8.GetBytes(strPitcherMessageBufferFilledWithStart),
-                                                                0, strPitcherMessageBufferFilledWithStart.Length, 10000);
+            PitcherSend(PitchSocket3, System.Text.Encoding.UTF8.GetBytes(strPitcherMessageBufferFilledWithStars),
+                                                                0, strPitcherMessageBufferFilledWithStars.Length, 10000);
 
             // Update label count on the base frame
             this.NumberFramesSentValue.Text = PitcherSendFrameCounter.ToString();

@@ -52,8 +52,8 @@ namespace LatencyPitcher
                 string StringToReturnTotalFrms = GetValueFromString(ChkForRcvout, "TotalNumberOfFramesAttemptedToSend:", ",");
                 string StringToReturnActFrms = GetValueFromString(ChkForRcvout, "ActualNumberFramesSent:", ",");
                 string StringToReturnMsdFrms = GetValueFromString(ChkForRcvout, "NumberOfMissedFrames:", ",");
-                string StringToReturnPerRcvToras = GetValueFromString(ChkForRcvout, "PercentNumberOfRCVFrames:", ",");
-                string StringToReturnPerMssToras = GetValueFromString(ChkForRcvout, "PercentNumberOfMissedFrames:", ",");
+                string StringToReturnPerRcvFrms = GetValueFromString(ChkForRcvout, "PercentNumberOfRCVFrames:", ",");
+                string StringToReturnPerMssFrms = GetValueFromString(ChkForRcvout, "PercentNumberOfMissedFrames:", ",");
 
                 string StringToReturnNumAboveVoice = GetValueFromString(ChkForRcvout, "NumFramesAboveVoiceLatency:", ",");
                 string StringToReturnNumAbovVideo = GetValueFromString(ChkForRcvout, "NumFramesAboveVideoLatency:", ",");
@@ -71,8 +71,8 @@ namespace LatencyPitcher
                 NumFramesSentToCatcherValue.Text = StringToReturnTotalFrms;
                 NumFramesCatcherRcvdValue.Text = StringToReturnActFrms;
                 NumFramesCatcherDroppedValue.Text = StringToReturnMsdFrms;
-                PerCentFramesCatcherRcvdValue.Text = StringToReturnPerRcvToras;
-                PerCentFramesCatcherDroppedValue.Text = StringToReturnPerMssToras;
+                PerCentFramesCatcherRcvdValue.Text = StringToReturnPerRcvFrms;
+                PerCentFramesCatcherDroppedValue.Text = StringToReturnPerMssFrms;
                 NumFramesAboveVoiceLimmitValue.Text = StringToReturnNumAboveVoice;
                 PerCentFramesAboveVoiceLimmitValue.Text = StringToReturnPerAboveVoice;
                 NumFramesAboveVideoLimmitValue.Text = StringToReturnNumAbovVideo;
@@ -224,14 +224,13 @@ namespace LatencyPitcher
             // Find position of CharacterDelimeter value
             int pos2 = StringToSearch.IndexOf(CharacterDelimeter , pos1);
 
-            int BeginStringMin = pos1 + ItemInString.Length;
-            // This is the substring length, not an end index: the delimiter position minus the
-            // first character after the tag.
-            int EndSTringMin = pos2 - (pos1 + ItemInString.Length);
+            int BeginOfValue = pos1 + ItemInString.Length;
+            // The delimiter position minus the first character after the tag.
+            int LengthOfValue = pos2 - BeginOfValue;
 
 
             // get substring between ItemInString and CharacterDelimeter
-            string StringToReturn = StringToSearch.Substring(BeginStringMin   , EndSTringMin );
+            string StringToReturn = StringToSearch.Substring(BeginOfValue   , LengthOfValue );
             
             return StringToReturn;
         }
@@ -335,7 +334,7 @@ namespace LatencyPitcher
             StatusWindow.Text = DateTime.Now.ToShortDateString() + ", " + DateTime.Now.ToLongTimeString() + "-Pitcher per Catcher request, has terminated " + PortNumberBox.Value + "\n" + StatusWindow.Text;
             StatusWindow.Refresh();
 
-            PitcherEndStartValue.Text = DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToLongTimeString();
+            PitcherRunEndValue.Text = DateTime.Now.ToShortDateString() + " - " + DateTime.Now.ToLongTimeString();
 
             System.Windows.Forms.MessageBox.Show("Catcher has requested Pitcher\nTo terminate session", "Normal Session Termination", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -359,20 +358,20 @@ namespace LatencyPitcher
         private void PitcherForcedExitButton_Click(object sender, EventArgs e)
         {
            
-            string PitcherFatQuestion = "\nClick 'Yes' if you would really like to exit?\nExiting now will terminate LPing and not\nallow you to evaluate any data.";
-            string PitcherFatString = "Exiting LPing Pitcher";
+            string PitcherForcedExitQuestion = "\nClick 'Yes' if you would really like to exit?\nExiting now will terminate LPing and not\nallow you to evaluate any data.";
+            string PitcherForcedExitCaption = "Exiting LPing Pitcher";
             MessageBoxButtons SButtons = MessageBoxButtons.YesNo;
             MessageBoxDefaultButton SDefaultButton = MessageBoxDefaultButton.Button2;
             MessageBoxIcon SIcon = MessageBoxIcon.Warning;
 
 
-            DialogResult AnswerFatQuestion = MessageBox.Show(PitcherFatQuestion,
-                                                        PitcherFatString,
+            DialogResult AnswerForcedExitQuestion = MessageBox.Show(PitcherForcedExitQuestion,
+                                                        PitcherForcedExitCaption,
                                                         SButtons,
                                                         SIcon,
                                                         SDefaultButton);
          
-            if (AnswerFatQuestion == DialogResult.Yes)
+            if (AnswerForcedExitQuestion == DialogResult.Yes)
             {
                 // Environment.Exit ends the process immediately, without closing forms in the
                 // normal way.
@@ -790,14 +789,14 @@ namespace LatencyPitcher
             }
 
             // check for issue found
-            string TRCheckInputLet = "";
+            string TRCheckReason = "";
 
             // Red is checked before yellow, so any red box gives the red message even if others
             // are yellow.
             if (this.NumFramesAboveVoiceLimmitValue.BackColor == Color.Red | this.NumFramesAboveVideoLimmitValue.BackColor == Color.Red | this.NumFramesAboveCustomLimmitValue.BackColor == Color.Red)
             {
-                TRCheckInputLet = "As you can see from the results there are RED highlighted value(s) indicating a probable service effecting issue.";
-                Trace_RT_Checker(TRCheckInputLet);
+                TRCheckReason = "As you can see from the results there are RED highlighted value(s) indicating a probable service effecting issue.";
+                Trace_RT_Checker(TRCheckReason);
                 return;
             }
 
@@ -806,8 +805,8 @@ namespace LatencyPitcher
             if (this.NumFramesAboveVoiceLimmitValue.BackColor == Color.Yellow | this.NumFramesAboveVideoLimmitValue.BackColor == Color.Yellow | this.NumFramesAboveCustomLimmitValue.BackColor == Color.Yellow)
             {
          
-                TRCheckInputLet = "As you can see from the results there are Yellow highlight value(s) indicating a chance of an intermittent service effecing issue.";
-                Trace_RT_Checker(TRCheckInputLet);
+                TRCheckReason = "As you can see from the results there are Yellow highlight value(s) indicating a chance of an intermittent service effecing issue.";
+                Trace_RT_Checker(TRCheckReason);
 
             }
 

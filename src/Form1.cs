@@ -203,7 +203,7 @@ namespace LatencyPitcher
 		private System.Windows.Forms.TextBox PitcherRunStartLable;
 		private System.Windows.Forms.TextBox PitcherRunStartValue;
         private System.Windows.Forms.TextBox PitcherRunEndLable;
-		private System.Windows.Forms.TextBox PitcherEndStartValue;
+		private System.Windows.Forms.TextBox PitcherRunEndValue;
         private System.Windows.Forms.Button PitcherForcedExitButton;
         private System.Drawing.Printing.PrintDocument printDocument1;
 
@@ -403,7 +403,7 @@ namespace LatencyPitcher
 
             CopyDebugToolTip.SetToolTip(PitcherRunStartValue, "This is the start time of the latency test run.\nThis records the time that the Pitcher\nbegins the test run.");
             CopyDebugToolTip.SetToolTip(PitcherRunStartLable, "This is the start time of the latency test run.\nThis records the time that the Pitcher\nbegins the test run.");
-            CopyDebugToolTip.SetToolTip(PitcherEndStartValue, "This is the end time of the latency test run.\nThis records the time that either the Catcher\nor the Pitcher terminates the latency run");
+            CopyDebugToolTip.SetToolTip(PitcherRunEndValue, "This is the end time of the latency test run.\nThis records the time that either the Catcher\nor the Pitcher terminates the latency run");
             CopyDebugToolTip.SetToolTip(PitcherRunEndLable, "This is the end time of the latency test run.\nThis records the time that either the Catcher\nor the Pitcher terminates the latency run");
             CopyDebugToolTip.SetToolTip(NumberFramesSentValue, "This is the total number of packets sent\nduring the latency test run.");
             CopyDebugToolTip.SetToolTip(NumberFramesSentLable, "This is the total number of packets sent\nduring the latency test run.");

@@ -201,7 +201,7 @@ namespace LatencyPitcher.Tests
                 Assert.True(catcher.WaitForExit(10000));
                 Assert.Contains("The Pitcher has ended the session.", catcher.StandardOutput.ReadToEnd());
                 pitcher.WaitFor(() => Session.Status(pitcher) == "Not Connected", 15);
-                Assert.NotEqual("", Session.Text(pitcher, "PitcherEndStartValue"));
+                Assert.NotEqual("", Session.Text(pitcher, "PitcherRunEndValue"));
             }
         }
 
@@ -215,7 +215,7 @@ namespace LatencyPitcher.Tests
                 Assert.Equal("Catcher has requested Pitcher\nTo terminate session", pitcher.Answer(DialogResult.OK));
                 Assert.Equal(NoIssues, pitcher.Answer(DialogResult.OK));
                 pitcher.WaitFor(() => pitcher.Call(() => pitcher.Main.TRGD1.Visible));
-                Assert.NotEqual("", Session.Text(pitcher, "PitcherEndStartValue"));
+                Assert.NotEqual("", Session.Text(pitcher, "PitcherRunEndValue"));
             }
         }
 
