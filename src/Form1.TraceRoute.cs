@@ -239,7 +239,7 @@ namespace LatencyPitcher
 
     // displays current progress value on the UI thread
     // for use with the background thread
-    #region** SetProgess routine use for status window laten in ides testing results **
+    #region** SetProgress routine used for the status window during the trace route **
     private void SetProgress(int percentCompleted)
     {
       // ensure that we are on the UI thread before updating progress status
