@@ -152,7 +152,7 @@ namespace LatencyPitcher
             this.CatchersIPAddress = new System.Windows.Forms.TextBox();
             this.CatcherIPLable = new System.Windows.Forms.TextBox();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.StopWaitingButton = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.NetTypeGroupBox = new System.Windows.Forms.GroupBox();
             this.PerCentFramesCatcherDroppedLable2 = new System.Windows.Forms.Label();
@@ -1558,7 +1558,7 @@ namespace LatencyPitcher
             this.DisplayTraceRouteGraph.Text = "Display TraceRoute Graph";
             this.DisplayTraceRouteGraph.UseVisualStyleBackColor = true;
             this.DisplayTraceRouteGraph.Visible = false;
-            this.DisplayTraceRouteGraph.Click += new System.EventHandler(this.button1_Click_1);
+            this.DisplayTraceRouteGraph.Click += new System.EventHandler(this.DisplayTraceRouteGraph_Click);
             // 
             // PutPacketNumbersInFields
             // 
@@ -1592,7 +1592,7 @@ namespace LatencyPitcher
             // 
             // groupBox7
             // 
-            this.groupBox7.Controls.Add(this.button1);
+            this.groupBox7.Controls.Add(this.StopWaitingButton);
             this.groupBox7.Controls.Add(this.label1);
             this.groupBox7.Controls.Add(this.TC_B1);
             this.groupBox7.Controls.Add(this.CL_B1);
@@ -1604,16 +1604,16 @@ namespace LatencyPitcher
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "LPing Pitcher Session Control";
             // 
-            // button1
+            // StopWaitingButton
             // 
-            this.button1.Location = new System.Drawing.Point(13, 19);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(162, 39);
-            this.button1.TabIndex = 22;
-            this.button1.Text = "Stop Waiting For Catcher To Connect";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Visible = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click_2);
+            this.StopWaitingButton.Location = new System.Drawing.Point(13, 19);
+            this.StopWaitingButton.Name = "StopWaitingButton";
+            this.StopWaitingButton.Size = new System.Drawing.Size(162, 39);
+            this.StopWaitingButton.TabIndex = 22;
+            this.StopWaitingButton.Text = "Stop Waiting For Catcher To Connect";
+            this.StopWaitingButton.UseVisualStyleBackColor = true;
+            this.StopWaitingButton.Visible = false;
+            this.StopWaitingButton.Click += new System.EventHandler(this.StopWaitingButton_Click);
             // 
             // label1
             // 

@@ -86,7 +86,7 @@ private void exitLPingUtilityToolStripMenuItem_Click(object sender, System.Event
 
 
 
-        private void button1_Click_2(object sender, System.EventArgs e)
+        private void StopWaitingButton_Click(object sender, System.EventArgs e)
         {
             string message =
                 "\nClick 'Yes' if you would really like to stop listening for a connection " +

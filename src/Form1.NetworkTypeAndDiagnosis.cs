@@ -154,7 +154,7 @@ namespace LatencyPitcher
         #endregion
         #endregion PC Clock Sync Button Mode
         #region PCA-Chart Button...Show Chart When pressed
-        private void button1_Click_1(object sender, EventArgs e)
+        private void DisplayTraceRouteGraph_Click(object sender, EventArgs e)
         {
             TRGD1.Show();
         }

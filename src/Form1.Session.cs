@@ -215,7 +215,7 @@ namespace LatencyPitcher
                 Connect_Status_Box.ForeColor = System.Drawing.Color.Black;
                 Connect_Status_Box.Refresh();
                 CL_B1.Visible = false;
-                button1.Visible = true;
+                StopWaitingButton.Visible = true;
                 groupBox7.Refresh();
 
                 //Enabl timer that sends a screen update advising the user this Pitcher is wainting for a connection.
@@ -266,7 +266,7 @@ namespace LatencyPitcher
                         Connect_Status_Box.Refresh();
                         CL_B1.Visible = true;
                         TC_B1.Visible = false;
-                        button1.Visible = false;
+                        StopWaitingButton.Visible = false;
 
                         ConnectionWaitTimer.Enabled = false;
 
@@ -312,7 +312,7 @@ namespace LatencyPitcher
             Connect_Status_Box.ForeColor = System.Drawing.Color.White;
             Connect_Status_Box.Refresh();
             CL_B1.Visible = false;
-            button1.Visible = false;
+            StopWaitingButton.Visible = false;
             TC_B1.Visible = true;
             PitcherForcedExitButton.Visible = false;
             PitcherForcedExitButton.Enabled = false;

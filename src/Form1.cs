@@ -270,7 +270,7 @@ namespace LatencyPitcher
         private GroupBox PCClockSyncMode;
         private RadioButton PCsAreSyncedRadioButton;
         private RadioButton PCsAreNotSyncedRadioButton;
-        private Button button1;
+        private Button StopWaitingButton;
         public System.Windows.Forms.Timer ConnectionWaitTimer;
         private Label VoiceLatencyLable2;
         private Label PacketXmitIntervalLable2;

@@ -292,7 +292,7 @@ namespace LatencyPitcher.Tests
 
         private static void StopWaiting(Pitcher pitcher)
         {
-            pitcher.Click("button1");
+            pitcher.Click("StopWaitingButton");
             Assert.Contains("stop listening for a connection", pitcher.Answer(DialogResult.Yes));
             Assert.Contains("No longer listening for an LPing Catcher connection", pitcher.Answer(DialogResult.OK));
             pitcher.WaitFor(() => Session.Status(pitcher) == "Not Connected");
